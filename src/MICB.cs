@@ -30,11 +30,11 @@ namespace csMSX2
             // that is 1, to EXEC_Z80A_ADD_PC, because PC already stands on the second byte, as the
             // read above assumes. Adding the full 2 would skip the next instruction's first byte.
             Lb_LEN = 2;
-            // This is set once, before dispatch, so every one of the 256 sub-opcodes charges the
-            // same 8, whether its operand is a register or the byte at HL. A sub-opcode that
-            // should cost another amount has to overwrite Gi_Z80A_CLOCK inside its own case, after
-            // this line, or the value here wins.
+            // This is set once, before dispatch: a register operand charges 8, the byte at HL
+            // (operand field 6) charges 15, and BIT on the byte at HL, which writes nothing back,
+            // charges 12.
             MSX.Gi_Z80A_CLOCK = 8;
+            if ((Lb_OF & 7) == 6) MSX.Gi_Z80A_CLOCK = (Lb_OF & 0xC0) == 0x40 ? 12 : 15;
             // The byte splits into three fields. Bits 7-6 pick the group: 00 rotate or shift, 01
             // BIT, 10 RES, 11 SET. Bits 5-3 pick the shift kind or the bit number. Bits 2-0 pick
             // the operand, in the order B, C, D, E, H, L, memory at HL, A. Example: 0x7E is 01 111
@@ -275,7 +275,7 @@ namespace csMSX2
                     Z80A.EXEC_Z80A_ADD_PC(Lb_LEN - 1, 0);
                     return;
                 // Row 0x30-0x37 is dispatched to gt_SLL. On the Z80 this row is undocumented, yet
-                // here it costs the same 8 cycles and the same length as the documented shift
+                // here it costs the same cycles and the same length as the documented shift
                 // rows.
                 case 0x30:
                     Z80A.gt_SLL(ref Z80A.Z80A_REG_B);
@@ -303,8 +303,7 @@ namespace csMSX2
                     return;
                 case 0x36:
                     // The SLL memory case also copies, shifts and stores back, and charges the
-                    // same 8 as its register cases, because the cycle value is never changed after
-                    // dispatch.
+                    // same 15 as the other memory shifts.
                     Lb_DATA_1 = MEM.GET_MSX_MEMORY(Z80A.GET_Z80A_REG_HL());
                     Z80A.gt_SLL(ref Lb_DATA_1);
                     MEM.PUT_MSX_MEMORY(Z80A.GET_Z80A_REG_HL(), Lb_DATA_1);
