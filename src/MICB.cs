@@ -1,5 +1,3 @@
-using System;
-
 namespace csMSX2
 {
     /// <summary>
@@ -21,7 +19,7 @@ namespace csMSX2
             // change their operand through ref. A byte of emulated memory can only be reached
             // through GET_MSX_MEMORY and PUT_MSX_MEMORY, so it is copied here, changed in place,
             // and stored back.
-            Byte Lb_DATA_1 = 0;
+            byte Lb_DATA_1 = 0;
             // The sub-opcode is read at PC itself, not at PC + 1, so on entry PC must already
             // stand on the byte after the prefix. If that step moved into or out of the caller,
             // every instruction in this group would decode the wrong byte.
