@@ -14,7 +14,7 @@ namespace csMSX2
         /// </summary>
         public static void EXEC_Z80A_CODE_CB()
         {
-            byte Lb_OF, Lb_LEN;
+            byte Lb_OPCODE, Lb_LEN;
             // This is the working copy for memory operands. The rotate, shift, RES and SET helpers
             // change their operand through ref. A byte of emulated memory can only be reached
             // through GET_MSX_MEMORY and PUT_MSX_MEMORY, so it is copied here, changed in place,
@@ -23,7 +23,7 @@ namespace csMSX2
             // The sub-opcode is read at PC itself, not at PC + 1, so on entry PC must already
             // stand on the byte after the prefix. If that step moved into or out of the caller,
             // every instruction in this group would decode the wrong byte.
-            Lb_OF = MEM.GET_MSX_MEMORY(Z80A.Z80A_REG_PC);
+            Lb_OPCODE = MEM.GET_MSX_MEMORY(Z80A.Z80A_REG_PC);
             // Two bytes in all: the prefix and the sub-opcode. Every case passes only Lb_LEN - 1,
             // that is 1, to EXEC_Z80A_ADD_PC, because PC already stands on the second byte, as the
             // read above assumes. Adding the full 2 would skip the next instruction's first byte.
@@ -32,13 +32,13 @@ namespace csMSX2
             // (operand field 6) charges 15, and BIT on the byte at HL, which writes nothing back,
             // charges 12.
             MSX.Gi_Z80A_CLOCK = 8;
-            if ((Lb_OF & 7) == 6) MSX.Gi_Z80A_CLOCK = (Lb_OF & 0xC0) == 0x40 ? 12 : 15;
+            if ((Lb_OPCODE & 7) == 6) MSX.Gi_Z80A_CLOCK = (Lb_OPCODE & 0xC0) == 0x40 ? 12 : 15;
             // The byte splits into three fields. Bits 7-6 pick the group: 00 rotate or shift, 01
             // BIT, 10 RES, 11 SET. Bits 5-3 pick the shift kind or the bit number. Bits 2-0 pick
             // the operand, in the order B, C, D, E, H, L, memory at HL, A. Example: 0x7E is 01 111
             // 110, so it is BIT 7 on the byte at HL. All 256 byte values have a case, so there is
             // no default, and every path ends in its own return.
-            switch (Lb_OF)
+            switch (Lb_OPCODE)
             {
                 // Row 0x00-0x07 is RLC on B, C, D, E, H, L, memory at HL and A, in that order. The
                 // same operand order holds in every row below, so the operand is always sub-opcode
