@@ -18,14 +18,14 @@ namespace csMSX2
                 // Each byte takes three characters in the text (two hex digits and one separator),
                 // so byte n starts at character n*3+1. Byte 2, for example, starts at character 7,
                 // and the text must hold at least 49151 characters.
-                MEM.MSX_MEM[0, sPointer + intCount] = (byte)FN.giHex8ToInt((FN.gsTrim(FN.gsMid(strROM, (intCount * 3) + 1, 2))));
+                MEM.MSX_MEM[0, sPointer + intCount] = (byte)FN.giHex8ToInt(FN.gsTrim(FN.gsMid(strROM, (intCount * 3) + 1, 2)));
             }
 
             strROM = gs_Get_MSX1_BASIC();       // MSX1 BASIC 4000-7FFF
             sPointer = 16384;                   // start at 4000
             for (intCount = 0; intCount <= 16384 - 1; intCount++)
             {
-                MEM.MSX_MEM[0, sPointer + intCount] = (byte)FN.giHex8ToInt((FN.gsTrim(FN.gsMid(strROM, (intCount * 3) + 1, 2))));
+                MEM.MSX_MEM[0, sPointer + intCount] = (byte)FN.giHex8ToInt(FN.gsTrim(FN.gsMid(strROM, (intCount * 3) + 1, 2)));
             }
         }
 
@@ -42,14 +42,14 @@ namespace csMSX2
 
             for (intCount = 0; intCount <= 16384 - 1; intCount++)
             {
-                MEM.MSX_MEM[0, sPointer + intCount] = (byte)FN.giHex8ToInt((FN.gsTrim(FN.gsMid(strROM, (intCount * 3) + 1, 2))));
+                MEM.MSX_MEM[0, sPointer + intCount] = (byte)FN.giHex8ToInt(FN.gsTrim(FN.gsMid(strROM, (intCount * 3) + 1, 2)));
             }
 
             strROM = gs_Get_MSX2_BASIC();       // MSX2 BASIC 4000-7FFF
             sPointer = 16384;                   // start at 4000
             for (intCount = 0; intCount <= 16384 - 1; intCount++)
             {
-                MEM.MSX_MEM[0, sPointer + intCount] = (byte)FN.giHex8ToInt((FN.gsTrim(FN.gsMid(strROM, (intCount * 3) + 1, 2))));
+                MEM.MSX_MEM[0, sPointer + intCount] = (byte)FN.giHex8ToInt(FN.gsTrim(FN.gsMid(strROM, (intCount * 3) + 1, 2)));
             }
 
             strROM = gs_Get_MSX2X_BIOS();       // MSX2X BIOS
@@ -58,7 +58,7 @@ namespace csMSX2
             {
                 // Slot 3 0000-3FFF is used here, and Get_MSX_DISK_ROM uses slot 3 4000-7FFF, so
                 // the two images never overlap.
-                MEM.MSX_MEM[3, sPointer + intCount] = (byte)FN.giHex8ToInt((FN.gsTrim(FN.gsMid(strROM, (intCount * 3) + 1, 2))));
+                MEM.MSX_MEM[3, sPointer + intCount] = (byte)FN.giHex8ToInt(FN.gsTrim(FN.gsMid(strROM, (intCount * 3) + 1, 2)));
             }
         }
 
@@ -74,7 +74,7 @@ namespace csMSX2
             sPointer = 16384;                               // start at 4000
             for (intCount = 0; intCount <= 16384-1; intCount++)
             {
-                MEM.MSX_MEM[3, sPointer + intCount] = (byte)FN.giHex8ToInt((FN.gsTrim(FN.gsMid(strROM, (intCount * 3) + 1, 2))));
+                MEM.MSX_MEM[3, sPointer + intCount] = (byte)FN.giHex8ToInt(FN.gsTrim(FN.gsMid(strROM, (intCount * 3) + 1, 2)));
             }
 
         }
